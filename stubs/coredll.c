@@ -24,7 +24,7 @@ int RegisterHotKey(void *hWnd, int id, int modifiers, int key)
     int i = find(modifiers, key);
     if (i < count)
         return held[i].hWnd == hWnd;
-    if (count == 256)
+    if (count == sizeof held / sizeof *held)
         return 0;
     held[count++] = (struct hotKey){ modifiers, key, hWnd };
     return 1;
